@@ -359,6 +359,14 @@ internal class Module1
 		return new Autodesk.Revit.DB.Steel.SteelProxyElement(pProxy);
 	}
 
+	/// <summary>
+	/// A new native steel proxy element, for the public SteelProxyElement constructor.
+	/// </summary>
+	internal static Autodesk.Revit.Proxy.DB.Steel.SteelProxyElementProxy jt()
+	{
+		return new Autodesk.Revit.Proxy.DB.Steel.SteelProxyElementProxy();
+	}
+
 	internal static void SteelProxyElement_RegisterPublicType()
 	{
 		System.Type proxyType = typeof(Autodesk.Revit.Proxy.DB.Steel.SteelProxyElementProxy);
@@ -1154,5 +1162,60 @@ internal class Module1
 				pPublicObj = creator.Invoke((object)pProxyObj) as Autodesk.Revit.DB.GeometryObject;
 			}
 		}
+	}
+
+	/// <summary>
+	/// The module's start: registers its public types, their creators and its interface wrapper
+	/// creators when the module loads, and hands the unload support a handler that takes the
+	/// wrapper creators out again.
+	/// </summary>
+	[System.Runtime.CompilerServices.ModuleInitializer]
+	internal static void ModuleLoad()
+	{
+		AsyncWarnings_RegisterPublicType();
+		ExtRevitDwgHost_RegisterPublicType();
+		FramingProfileServiceData_RegisterPublicType();
+		ModelessUIManager_RegisterPublicType();
+		ModifyConnectionParametersServiceData_RegisterPublicType();
+		SteelConnectionUtil_RegisterPublicType();
+		SteelInputMemberInfo_RegisterPublicType();
+		SteelModelSaveBackup_RegisterPublicType();
+		SteelModelInfo_RegisterPublicType();
+		SteelModelManager_RegisterPublicType();
+		SteelProxyElement_RegisterPublicType();
+		StructuralConnectionBaseUtil_RegisterPublicType();
+		StructuralCmdUtil_RegisterPublicType();
+
+		PublicAPIRuntimeMap.registerPublicAPICreator(typeof(Autodesk.Revit.DB.Steel.AsyncWarnings), AsyncWarnings_AsyncWarningsProxy_Creator);
+		PublicAPIRuntimeMap.registerPublicAPICreator(typeof(Autodesk.Revit.DB.Steel.FramingProfileServiceData), FramingProfileServiceData_FramingProfileServiceDataProxy_Creator);
+		PublicAPIRuntimeMap.registerPublicAPICreator(typeof(Autodesk.Revit.UI.ModelessUIManager), ModelessUIManager_ModelessUIManagerProxy_Creator);
+		PublicAPIRuntimeMap.registerPublicAPICreator(typeof(Autodesk.Revit.DB.Structure.ModifyConnectionParametersServiceData), ModifyConnectionParametersServiceData_ModifyConnectionParametersServiceDataProxy_Creator);
+		PublicAPIRuntimeMap.registerPublicAPICreator(typeof(Autodesk.Revit.DB.Steel.SteelInputMemberInfo), SteelInputMemberInfo_SteelInputMemberInfoProxy_Creator);
+		PublicAPIRuntimeMap.registerPublicAPICreator(typeof(Autodesk.Revit.DB.Steel.SteelModelSaveBackup), SteelModelSaveBackup_SteelModelSaveBackupProxy_Creator);
+		PublicAPIRuntimeMap.registerPublicAPICreator(typeof(Autodesk.Revit.DB.Steel.SteelModelInfo), SteelModelInfo_SteelModelInfoProxy_Creator);
+		PublicAPIRuntimeMap.registerPublicAPICreator(typeof(Autodesk.Revit.DB.Steel.SteelModelManager), SteelModelManager_SteelModelManagerProxy_Creator);
+		PublicAPIRuntimeMap.registerPublicAPICreator(typeof(Autodesk.Revit.DB.Steel.SteelProxyElement), SteelProxyElement_SteelProxyElementProxy_Creator);
+
+		IFramingProfileServerInterface_DelegateManagedWrapperCreators_Register();
+		IModelessUIInterface_DelegateManagedWrapperCreators_Register();
+		IModifyConnectionParametersServerInterface_DelegateManagedWrapperCreators_Register();
+		ISteelElementInterface_DelegateManagedWrapperCreators_Register();
+		ISteelModelCallbackInterface_DelegateManagedWrapperCreators_Register();
+		ISteelModelLibraryInterface_DelegateManagedWrapperCreators_Register();
+
+		b.ModuleUninitializer._ModuleUninitializer.AddHandler(ModuleUnload);
+	}
+
+	/// <summary>
+	/// Takes the module's interface wrapper creators out of the host's map.
+	/// </summary>
+	internal static void ModuleUnload(object source, System.EventArgs arguments)
+	{
+		MapOfManagedWrapperCreators.remove(typeof(Autodesk.Revit.DB.Steel.IFramingProfileServer));
+		MapOfManagedWrapperCreators.remove(typeof(Autodesk.Revit.UI.IModelessUI));
+		MapOfManagedWrapperCreators.remove(typeof(Autodesk.Revit.DB.Structure.IModifyConnectionParametersServer));
+		MapOfManagedWrapperCreators.remove(typeof(Autodesk.Revit.DB.Steel.ISteelElement));
+		MapOfManagedWrapperCreators.remove(typeof(Autodesk.Revit.DB.Steel.ISteelModelCallback));
+		MapOfManagedWrapperCreators.remove(typeof(Autodesk.Revit.DB.Steel.ISteelModelLibrary));
 	}
 }

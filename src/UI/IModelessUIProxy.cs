@@ -41,6 +41,16 @@ namespace Autodesk.Revit.UI
       return m_proxy;
     }
 
+    public virtual void SelectionChanged()
+    {
+      m_proxy.SelectionChanged();
+    }
+
+    public virtual void AccessGranted()
+    {
+      m_proxy.AccessGranted();
+    }
+
     #region IDisposable Support
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

@@ -71,6 +71,44 @@ namespace Autodesk.Revit.DB.Steel
 
     #endregion
 
+    #region ISteelModelLibrary Members
+    /// <summary>
+    /// The unique ids are handed to the native library, and the keys it returns come back as a
+    /// new list.
+    /// </summary>
+    public virtual System.Collections.Generic.IList<string> GetKeys(SteelElementParamType paramType, Document doc, System.Collections.Generic.IList<System.Guid> arr)
+    {
+      System.Collections.Generic.IList<System.Guid> arrProxy = null;
+      System.Collections.Generic.IList<string> retValue = null;
+      global::Module1.System_Guid_IListToNativeList(arr, ref arrProxy, null);
+      global::Module1.String_IListToManagedList(m_proxy.GetKeys(paramType, doc == null ? null : doc.getProxy(), arrProxy), ref retValue, null);
+      return retValue;
+    }
+
+    /// <summary>
+    /// Same flow as GetKeys but with integer keys.
+    /// </summary>
+    public virtual System.Collections.Generic.IList<int> GetIntKeys(SteelElementParamType paramType, Document doc, System.Collections.Generic.IList<System.Guid> arr)
+    {
+      System.Collections.Generic.IList<System.Guid> arrProxy = null;
+      System.Collections.Generic.IList<int> retValue = null;
+      global::Module1.System_Guid_IListToNativeList(arr, ref arrProxy, null);
+      global::Module1.System_Int32_IListToManagedList(m_proxy.GetIntKeys(paramType, doc == null ? null : doc.getProxy(), arrProxy), ref retValue, null);
+      return retValue;
+    }
+
+    public virtual string GetParamDescription(SteelElementParamType paramType, int key)
+    {
+      return m_proxy.GetParamDescription(paramType, key);
+    }
+
+    public virtual string GetParamDescription(SteelElementParamType paramType, string key)
+    {
+      return m_proxy.GetParamDescription(paramType, key);
+    }
+
+    #endregion
+
     #region Helper Functions
 
     /// <summary>

@@ -1,0 +1,9 @@
+namespace Autodesk.Revit.DB.Steel
+{
+	/// <summary>
+	/// Public type of the native StructuralCmdUtil; Module1 maps it to its proxy type.
+	/// </summary>
+	public class StructuralCmdUtil
+	{
+	}
+}
