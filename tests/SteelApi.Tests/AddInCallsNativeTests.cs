@@ -227,40 +227,32 @@ namespace SteelApi.Tests
       Assert.False(wrapper.IsValidObject);
     }
 
+    private delegate void Conversion<TFrom, TTo>(TFrom from, ref TTo to);
+
+    private static void AssertIdentityKept<TPublic, TNative>(TPublic addIn, TNative nativeWrapper, Conversion<TPublic, TNative> toNative, Conversion<TNative, TPublic> toPublic)
+      where TPublic : class where TNative : class
+    {
+      TNative native = null;
+      TPublic back = null;
+      toNative(addIn, ref native);
+      toPublic(native, ref back);
+      Assert.Same(addIn, back);
+      toPublic(nativeWrapper, ref back);
+      toNative(back, ref native);
+      Assert.Same(nativeWrapper, native);
+    }
+
     // Job 15: an add-in object goes native and comes back as itself; a proxy goes native as its
     // native wrapper.
     [Fact]
     public void ObjectsKeepTheirIdentityAcrossTheBoundary()
     {
-      ISteelElement element = Substitute.For<ISteelElement>(), elementBack = null;
-      ISteelElementBase elementNative = null;
-      Module1.ISteelElement_ConvertProxyToNative_IfNecessary(element, ref elementNative);
-      Module1.ISteelElement_ConvertNativeToProxy_IfNecessary(elementNative, ref elementBack);
-      Assert.Same(element, elementBack);
-      ISteelElementNativeWrapper elementWrapper = new ISteelElementNativeWrapper(Substitute.For<ISteelElementBase>());
-      Module1.ISteelElement_ConvertNativeToProxy_IfNecessary(elementWrapper, ref elementBack);
-      Module1.ISteelElement_ConvertProxyToNative_IfNecessary(elementBack, ref elementNative);
-      Assert.Same(elementWrapper, elementNative);
-
-      ISteelModelCallback callback = Substitute.For<ISteelModelCallback>(), callbackBack = null;
-      ISteelModelCallbackBase callbackNative = null;
-      Module1.ISteelModelCallback_ConvertProxyToNative_IfNecessary(callback, ref callbackNative);
-      Module1.ISteelModelCallback_ConvertNativeToProxy_IfNecessary(callbackNative, ref callbackBack);
-      Assert.Same(callback, callbackBack);
-      ISteelModelCallbackNativeWrapper callbackWrapper = new ISteelModelCallbackNativeWrapper(Substitute.For<ISteelModelCallbackBase>());
-      Module1.ISteelModelCallback_ConvertNativeToProxy_IfNecessary(callbackWrapper, ref callbackBack);
-      Module1.ISteelModelCallback_ConvertProxyToNative_IfNecessary(callbackBack, ref callbackNative);
-      Assert.Same(callbackWrapper, callbackNative);
-
-      ISteelModelLibrary library = Substitute.For<ISteelModelLibrary>(), libraryBack = null;
-      ISteelModelLibraryBase libraryNative = null;
-      Module1.ISteelModelLibrary_ConvertProxyToNative_IfNecessary(library, ref libraryNative);
-      Module1.ISteelModelLibrary_ConvertNativeToProxy_IfNecessary(libraryNative, ref libraryBack);
-      Assert.Same(library, libraryBack);
-      ISteelModelLibraryNativeWrapper libraryWrapper = new ISteelModelLibraryNativeWrapper(Substitute.For<ISteelModelLibraryBase>());
-      Module1.ISteelModelLibrary_ConvertNativeToProxy_IfNecessary(libraryWrapper, ref libraryBack);
-      Module1.ISteelModelLibrary_ConvertProxyToNative_IfNecessary(libraryBack, ref libraryNative);
-      Assert.Same(libraryWrapper, libraryNative);
+      AssertIdentityKept<ISteelElement, ISteelElementBase>(Substitute.For<ISteelElement>(), new ISteelElementNativeWrapper(Substitute.For<ISteelElementBase>()),
+        Module1.ISteelElement_ConvertProxyToNative_IfNecessary, Module1.ISteelElement_ConvertNativeToProxy_IfNecessary);
+      AssertIdentityKept<ISteelModelCallback, ISteelModelCallbackBase>(Substitute.For<ISteelModelCallback>(), new ISteelModelCallbackNativeWrapper(Substitute.For<ISteelModelCallbackBase>()),
+        Module1.ISteelModelCallback_ConvertProxyToNative_IfNecessary, Module1.ISteelModelCallback_ConvertNativeToProxy_IfNecessary);
+      AssertIdentityKept<ISteelModelLibrary, ISteelModelLibraryBase>(Substitute.For<ISteelModelLibrary>(), new ISteelModelLibraryNativeWrapper(Substitute.For<ISteelModelLibraryBase>()),
+        Module1.ISteelModelLibrary_ConvertProxyToNative_IfNecessary, Module1.ISteelModelLibrary_ConvertNativeToProxy_IfNecessary);
 
       IModelessUI ui = Substitute.For<IModelessUI>();
       IModelessUIBase uiNative = null;
