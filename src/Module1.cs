@@ -1203,7 +1203,7 @@ internal class Module1
 		ISteelModelCallbackInterface_DelegateManagedWrapperCreators_Register();
 		ISteelModelLibraryInterface_DelegateManagedWrapperCreators_Register();
 
-		b.ModuleUninitializer._ModuleUninitializer.AddHandler(ModuleUnload);
+		CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(ModuleUnload);
 	}
 
 	/// <summary>

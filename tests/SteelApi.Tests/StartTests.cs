@@ -92,7 +92,7 @@ namespace SteelApi.Tests
     {
       try
       {
-        foreach (EventHandler handler in b.ModuleUninitializer._ModuleUninitializer)
+        foreach (EventHandler handler in CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer)
           handler(null, EventArgs.Empty);
 
         foreach (Type type in s_interfaces)

@@ -6,7 +6,7 @@ using System.Security;
 using System.Security.Permissions;
 using System.Threading;
 
-namespace b
+namespace CrtImplementationDetails
 {
     /// <summary>
     /// Singleton stack of cleanup handlers, run when the domain unloads or the process exits.
