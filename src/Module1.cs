@@ -362,7 +362,7 @@ internal class Module1
 	/// <summary>
 	/// A new native steel proxy element, for the public SteelProxyElement constructor.
 	/// </summary>
-	internal static Autodesk.Revit.Proxy.DB.Steel.SteelProxyElementProxy jt()
+	internal static Autodesk.Revit.Proxy.DB.Steel.SteelProxyElementProxy SteelProxyElement_NewProxy()
 	{
 		return new Autodesk.Revit.Proxy.DB.Steel.SteelProxyElementProxy();
 	}

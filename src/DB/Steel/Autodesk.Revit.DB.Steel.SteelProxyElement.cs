@@ -12,9 +12,9 @@ namespace Autodesk.Revit.DB.Steel
 		}
 
 		/// <summary>
-		/// The public constructor takes its proxy from Module1.jt.
+		/// The public constructor takes its proxy from Module1.SteelProxyElement_NewProxy.
 		/// </summary>
-		public SteelProxyElement() : base(global::Module1.jt())
+		public SteelProxyElement() : base(global::Module1.SteelProxyElement_NewProxy())
 		{
 		}
 
