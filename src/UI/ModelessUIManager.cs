@@ -99,9 +99,9 @@ namespace Autodesk.Revit.UI
     #region IDisposable Members
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose(bool A_0)
+    protected virtual void Dispose(bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         this.ReleaseUnmanagedResources(true);
       }

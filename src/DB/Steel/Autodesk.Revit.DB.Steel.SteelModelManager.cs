@@ -34,10 +34,10 @@ namespace Autodesk.Revit.DB.Steel
 			// already have been collected.
 			if (disposing)
 			{
-				IDisposable t = m_proxy as IDisposable;
-				if (t != null)
+				IDisposable disposableProxy = m_proxy as IDisposable;
+				if (disposableProxy != null)
 				{
-					t.Dispose();
+					disposableProxy.Dispose();
 				}
 			}
 		}
@@ -62,9 +62,9 @@ namespace Autodesk.Revit.DB.Steel
 		}
 
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.ReleaseUnmanagedResources(true);
 			}

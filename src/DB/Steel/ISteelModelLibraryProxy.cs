@@ -133,9 +133,9 @@ namespace Autodesk.Revit.DB.Steel
     /// reach this method instead of bypassing it.
     /// </summary>
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose(bool A_0)
+    protected virtual void Dispose(bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         this.ReleaseUnmanagedResources(true);
       }

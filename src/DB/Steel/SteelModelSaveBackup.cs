@@ -100,9 +100,9 @@ namespace Autodesk.Revit.DB.Steel
     #region IDisposable Members
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose(bool A_0)
+    protected virtual void Dispose(bool disposing)
     {
-      if (A_0)
+      if (disposing)
       {
         this.ReleaseUnmanagedResources(true);
       }
