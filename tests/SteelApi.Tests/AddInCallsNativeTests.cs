@@ -13,7 +13,7 @@ using Xunit;
 namespace SteelApi.Tests
 {
   /// <summary>
-  /// Jobs 11 to 15: an add-in calls a native implementation through the module's proxy.
+  /// An add-in calls a native implementation through the module's proxy.
   /// </summary>
   public class AddInCallsNativeTests
   {
@@ -242,7 +242,7 @@ namespace SteelApi.Tests
       Assert.Same(nativeWrapper, native);
     }
 
-    // Job 15: an add-in object goes native and comes back as itself; a proxy goes native as its
+    // An add-in object goes native and comes back as itself; a proxy goes native as its
     // native wrapper.
     [Fact]
     public void ObjectsKeepTheirIdentityAcrossTheBoundary()

@@ -15,7 +15,7 @@ using Xunit;
 namespace SteelApi.Tests
 {
   /// <summary>
-  /// Jobs 5 to 10: the host calls an add-in through the wrapper that the module made for it.
+  /// The host calls an add-in through the wrapper that the module made for it.
   /// </summary>
   public class HostCallsAddInTests
   {

@@ -11,7 +11,7 @@ namespace SteelApi.Tests
 {
   public class PublicObjectTests
   {
-    // Job 3: an add-in makes a SteelInputMemberInfo from an id and a guid, and copies it.
+    // An add-in makes a SteelInputMemberInfo from an id and a guid, and copies it.
     [Fact]
     public void SteelInputMemberInfoAndItsCopyHaveTheirOwnNativeRecords()
     {
@@ -31,7 +31,7 @@ namespace SteelApi.Tests
       Assert.True(copy.IsValidObject);
     }
 
-    // Job 4: an add-in makes a SteelProxyElement.
+    // An add-in makes a SteelProxyElement.
     [Fact]
     public void SteelProxyElementIsBackedByANewNativeSteelProxyElement()
     {

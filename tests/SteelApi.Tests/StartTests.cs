@@ -34,7 +34,7 @@ namespace SteelApi.Tests
       };
     }
 
-    // Job 1: loading the module registers its public types, creators and interface wrapper creators.
+    // Loading the module registers its public types, creators and interface wrapper creators.
     [Fact]
     public void LoadingRegistersTypesCreatorsAndInterfaceWrapperCreators()
     {
@@ -57,7 +57,7 @@ namespace SteelApi.Tests
         Assert.NotNull(MapOfManagedWrapperCreators.createManagedWrapper(Substitute.For(new[] { type }, null), type));
     }
 
-    // Job 2: the host hands a native object to the module and gets the public object.
+    // The host hands a native object to the module and gets the public object.
     [Fact]
     public void PublicObjectFollowsItsNativeObjectAndReleasesIt()
     {
@@ -86,7 +86,7 @@ namespace SteelApi.Tests
       }
     }
 
-    // Job 16: unloading the module runs its handler.
+    // Unloading the module runs its handler.
     [Fact]
     public void UnloadingTakesTheInterfaceWrapperCreatorsOut()
     {
