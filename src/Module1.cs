@@ -82,12 +82,12 @@ internal class Module1
 	/// </summary>
 	internal static void ISteelElement_ConvertNativeToProxy_IfNecessary(Autodesk.Revit.Proxy.DB.Steel.ISteelElementBase pProxy, ref Autodesk.Revit.DB.Steel.ISteelElement pPublic)
 	{
-		if ((object)pProxy != null)
+		if (pProxy != null)
 		{
 			// If the internal object is only a wrapper around public code, the original public
 			// object is returned instead of being wrapped again. This keeps the identity of the
 			// object stable across a round trip.
-			Autodesk.Revit.DB.Steel.ISteelElementManagedWrapper managedWrapper = (object)pProxy as Autodesk.Revit.DB.Steel.ISteelElementManagedWrapper;
+			Autodesk.Revit.DB.Steel.ISteelElementManagedWrapper managedWrapper = pProxy as Autodesk.Revit.DB.Steel.ISteelElementManagedWrapper;
 			if (null != managedWrapper)
 			{
 				// A wrapper that holds no public object leaves pPublic untouched. A held object
@@ -103,7 +103,7 @@ internal class Module1
 				// A native object gets a new public proxy each time, so two calls on the same
 				// native object give two distinct public instances. If the object is not an
 				// ISteelElementNativeWrapper, the cast passes null to the constructor.
-				pPublic = new Autodesk.Revit.DB.Steel.ISteelElementProxy((object)pProxy as Autodesk.Revit.Proxy.DB.Steel.ISteelElementNativeWrapper);
+				pPublic = new Autodesk.Revit.DB.Steel.ISteelElementProxy(pProxy as Autodesk.Revit.Proxy.DB.Steel.ISteelElementNativeWrapper);
 			}
 		}
 	}
@@ -122,7 +122,7 @@ internal class Module1
 		{
 			// A public proxy already wraps an internal object, so that object is unwrapped rather
 			// than wrapped a second time.
-			Autodesk.Revit.DB.Steel.ISteelElementProxy publicProxy = (object)pPublic as Autodesk.Revit.DB.Steel.ISteelElementProxy;
+			Autodesk.Revit.DB.Steel.ISteelElementProxy publicProxy = pPublic as Autodesk.Revit.DB.Steel.ISteelElementProxy;
 			if (null != publicProxy)
 			{
 				pProxy = publicProxy.getProxy();
@@ -133,7 +133,7 @@ internal class Module1
 				// registered for the ISteelElement interface type. The registration must run
 				// before this point, or the result may not be an ISteelElementBase and the cast
 				// gives null.
-				pProxy = (object)MapOfManagedWrapperCreators.createManagedWrapper((object)pPublic, typeof(Autodesk.Revit.DB.Steel.ISteelElement)) as Autodesk.Revit.Proxy.DB.Steel.ISteelElementBase;
+				pProxy = MapOfManagedWrapperCreators.createManagedWrapper(pPublic, typeof(Autodesk.Revit.DB.Steel.ISteelElement)) as Autodesk.Revit.Proxy.DB.Steel.ISteelElementBase;
 			}
 		}
 	}
@@ -166,14 +166,14 @@ internal class Module1
 		}
 		else
 		{
-			Autodesk.Revit.UI.IModelessUIProxy publicProxy = (object)pPublic as Autodesk.Revit.UI.IModelessUIProxy;
+			Autodesk.Revit.UI.IModelessUIProxy publicProxy = pPublic as Autodesk.Revit.UI.IModelessUIProxy;
 			if (null != publicProxy)
 			{
 				pProxy = publicProxy.getProxy();
 			}
 			else
 			{
-				pProxy = (object)MapOfManagedWrapperCreators.createManagedWrapper((object)pPublic, typeof(Autodesk.Revit.UI.IModelessUI)) as Autodesk.Revit.Proxy.UI.IModelessUIBase;
+				pProxy = MapOfManagedWrapperCreators.createManagedWrapper(pPublic, typeof(Autodesk.Revit.UI.IModelessUI)) as Autodesk.Revit.Proxy.UI.IModelessUIBase;
 			}
 		}
 	}
@@ -252,9 +252,9 @@ internal class Module1
 	/// </summary>
 	internal static void ISteelModelCallback_ConvertNativeToProxy_IfNecessary(Autodesk.Revit.Proxy.DB.Steel.ISteelModelCallbackBase pProxy, ref Autodesk.Revit.DB.Steel.ISteelModelCallback pPublic)
 	{
-		if ((object)pProxy != null)
+		if (pProxy != null)
 		{
-			Autodesk.Revit.DB.Steel.ISteelModelCallbackManagedWrapper managedWrapper = (object)pProxy as Autodesk.Revit.DB.Steel.ISteelModelCallbackManagedWrapper;
+			Autodesk.Revit.DB.Steel.ISteelModelCallbackManagedWrapper managedWrapper = pProxy as Autodesk.Revit.DB.Steel.ISteelModelCallbackManagedWrapper;
 			if (null != managedWrapper)
 			{
 				object managed = managedWrapper.getManagedISteelModelCallback();
@@ -267,7 +267,7 @@ internal class Module1
 			{
 				// A new public proxy is built on each call, and a failed cast passes null to the
 				// constructor.
-				pPublic = new Autodesk.Revit.DB.Steel.ISteelModelCallbackProxy((object)pProxy as Autodesk.Revit.Proxy.DB.Steel.ISteelModelCallbackNativeWrapper);
+				pPublic = new Autodesk.Revit.DB.Steel.ISteelModelCallbackProxy(pProxy as Autodesk.Revit.Proxy.DB.Steel.ISteelModelCallbackNativeWrapper);
 			}
 		}
 	}
@@ -284,14 +284,14 @@ internal class Module1
 		}
 		else
 		{
-			Autodesk.Revit.DB.Steel.ISteelModelCallbackProxy publicProxy = (object)pPublic as Autodesk.Revit.DB.Steel.ISteelModelCallbackProxy;
+			Autodesk.Revit.DB.Steel.ISteelModelCallbackProxy publicProxy = pPublic as Autodesk.Revit.DB.Steel.ISteelModelCallbackProxy;
 			if (null != publicProxy)
 			{
 				pProxy = publicProxy.getProxy();
 			}
 			else
 			{
-				pProxy = (object)MapOfManagedWrapperCreators.createManagedWrapper((object)pPublic, typeof(Autodesk.Revit.DB.Steel.ISteelModelCallback)) as Autodesk.Revit.Proxy.DB.Steel.ISteelModelCallbackBase;
+				pProxy = MapOfManagedWrapperCreators.createManagedWrapper(pPublic, typeof(Autodesk.Revit.DB.Steel.ISteelModelCallback)) as Autodesk.Revit.Proxy.DB.Steel.ISteelModelCallbackBase;
 			}
 		}
 	}
@@ -301,9 +301,9 @@ internal class Module1
 	/// </summary>
 	internal static void ISteelModelLibrary_ConvertNativeToProxy_IfNecessary(Autodesk.Revit.Proxy.DB.Steel.ISteelModelLibraryBase pProxy, ref Autodesk.Revit.DB.Steel.ISteelModelLibrary pPublic)
 	{
-		if ((object)pProxy != null)
+		if (pProxy != null)
 		{
-			Autodesk.Revit.DB.Steel.ISteelModelLibraryManagedWrapper managedWrapper = (object)pProxy as Autodesk.Revit.DB.Steel.ISteelModelLibraryManagedWrapper;
+			Autodesk.Revit.DB.Steel.ISteelModelLibraryManagedWrapper managedWrapper = pProxy as Autodesk.Revit.DB.Steel.ISteelModelLibraryManagedWrapper;
 			if (null != managedWrapper)
 			{
 				object managed = managedWrapper.getManagedISteelModelLibrary();
@@ -314,7 +314,7 @@ internal class Module1
 			}
 			else
 			{
-				pPublic = new Autodesk.Revit.DB.Steel.ISteelModelLibraryProxy((object)pProxy as Autodesk.Revit.Proxy.DB.Steel.ISteelModelLibraryNativeWrapper);
+				pPublic = new Autodesk.Revit.DB.Steel.ISteelModelLibraryProxy(pProxy as Autodesk.Revit.Proxy.DB.Steel.ISteelModelLibraryNativeWrapper);
 			}
 		}
 	}
@@ -331,14 +331,14 @@ internal class Module1
 		}
 		else
 		{
-			Autodesk.Revit.DB.Steel.ISteelModelLibraryProxy publicProxy = (object)pPublic as Autodesk.Revit.DB.Steel.ISteelModelLibraryProxy;
+			Autodesk.Revit.DB.Steel.ISteelModelLibraryProxy publicProxy = pPublic as Autodesk.Revit.DB.Steel.ISteelModelLibraryProxy;
 			if (null != publicProxy)
 			{
 				pProxy = publicProxy.getProxy();
 			}
 			else
 			{
-				pProxy = (object)MapOfManagedWrapperCreators.createManagedWrapper((object)pPublic, typeof(Autodesk.Revit.DB.Steel.ISteelModelLibrary)) as Autodesk.Revit.Proxy.DB.Steel.ISteelModelLibraryBase;
+				pProxy = MapOfManagedWrapperCreators.createManagedWrapper(pPublic, typeof(Autodesk.Revit.DB.Steel.ISteelModelLibrary)) as Autodesk.Revit.Proxy.DB.Steel.ISteelModelLibraryBase;
 			}
 		}
 	}
@@ -403,7 +403,7 @@ internal class Module1
 		}
 		else
 		{
-			pProxyObj = (object)((Autodesk.Revit.DB.APIObject)pPublicObj).getProxy() as Autodesk.Revit.Proxy.DB.GeometryObjectProxy;
+			pProxyObj = ((Autodesk.Revit.DB.APIObject)pPublicObj).getProxy() as Autodesk.Revit.Proxy.DB.GeometryObjectProxy;
 		}
 	}
 
@@ -425,7 +425,7 @@ internal class Module1
 			foreach (Autodesk.Revit.DB.FailureMessage item in publicList)
 			{
 				Autodesk.Revit.Proxy.DB.FailureMessageProxy converted;
-				if ((object)item == null)
+				if (item == null)
 				{
 					converted = null;
 				}
@@ -454,7 +454,7 @@ internal class Module1
 			foreach (Autodesk.Revit.DB.CurveLoop item in publicList)
 			{
 				Autodesk.Revit.Proxy.DB.CurveLoopProxy converted;
-				if ((object)item == null)
+				if (item == null)
 				{
 					converted = null;
 				}
@@ -589,7 +589,7 @@ internal class Module1
 				{
 					// Same cast rule as the single-object version. A non-APIObject item throws and
 					// stops the whole conversion part way.
-					converted = (object)((Autodesk.Revit.DB.APIObject)item).getProxy() as Autodesk.Revit.Proxy.DB.GeometryObjectProxy;
+					converted = ((Autodesk.Revit.DB.APIObject)item).getProxy() as Autodesk.Revit.Proxy.DB.GeometryObjectProxy;
 				}
 				proxyList.Add(converted);
 			}
@@ -916,18 +916,18 @@ internal class Module1
 	/// </summary>
 	internal static void DocumentProxy_ConvertProxyToPublic_IfNecessary(Autodesk.Revit.Proxy.DB.DocumentProxy pProxyObj, ref Autodesk.Revit.DB.Document pPublicObj)
 	{
-		if ((object)pProxyObj == null)
+		if (pProxyObj == null)
 		{
 			pPublicObj = null;
 		}
 		else
 		{
-			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator((object)pProxyObj);
-			if ((object)creator != null)
+			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator(pProxyObj);
+			if (creator != null)
 			{
 				// The creator result is cast with "as", so a creator that builds an object of
 				// another type yields null rather than an exception.
-				pPublicObj = creator.Invoke((object)pProxyObj) as Autodesk.Revit.DB.Document;
+				pPublicObj = creator.Invoke(pProxyObj) as Autodesk.Revit.DB.Document;
 			}
 		}
 	}
@@ -944,202 +944,202 @@ internal class Module1
 		}
 		else
 		{
-			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator((object)pProxyObj);
-			if ((object)creator != null)
+			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator(pProxyObj);
+			if (creator != null)
 			{
-				pPublicObj = creator.Invoke((object)pProxyObj) as Autodesk.Revit.DB.ElementId;
+				pPublicObj = creator.Invoke(pProxyObj) as Autodesk.Revit.DB.ElementId;
 			}
 		}
 	}
 
 	internal static void FramingProfileServiceDataProxy_ConvertProxyToPublic_IfNecessary(Autodesk.Revit.Proxy.DB.Steel.FramingProfileServiceDataProxy pProxyObj, ref Autodesk.Revit.DB.Steel.FramingProfileServiceData pPublicObj)
 	{
-		if ((object)pProxyObj == null)
+		if (pProxyObj == null)
 		{
 			pPublicObj = null;
 		}
 		else
 		{
-			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator((object)pProxyObj);
-			if ((object)creator != null)
+			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator(pProxyObj);
+			if (creator != null)
 			{
-				pPublicObj = creator.Invoke((object)pProxyObj) as Autodesk.Revit.DB.Steel.FramingProfileServiceData;
+				pPublicObj = creator.Invoke(pProxyObj) as Autodesk.Revit.DB.Steel.FramingProfileServiceData;
 			}
 		}
 	}
 
 	internal static void ModifyConnectionParametersServiceDataProxy_ConvertProxyToPublic_IfNecessary(Autodesk.Revit.Proxy.DB.Structure.ModifyConnectionParametersServiceDataProxy pProxyObj, ref Autodesk.Revit.DB.Structure.ModifyConnectionParametersServiceData pPublicObj)
 	{
-		if ((object)pProxyObj == null)
+		if (pProxyObj == null)
 		{
 			pPublicObj = null;
 		}
 		else
 		{
-			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator((object)pProxyObj);
-			if ((object)creator != null)
+			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator(pProxyObj);
+			if (creator != null)
 			{
-				pPublicObj = creator.Invoke((object)pProxyObj) as Autodesk.Revit.DB.Structure.ModifyConnectionParametersServiceData;
+				pPublicObj = creator.Invoke(pProxyObj) as Autodesk.Revit.DB.Structure.ModifyConnectionParametersServiceData;
 			}
 		}
 	}
 
 	internal static void ParameterValueProxy_ConvertProxyToPublic_IfNecessary(Autodesk.Revit.Proxy.DB.ParameterValueProxy pProxyObj, ref Autodesk.Revit.DB.ParameterValue pPublicObj)
 	{
-		if ((object)pProxyObj == null)
+		if (pProxyObj == null)
 		{
 			pPublicObj = null;
 		}
 		else
 		{
-			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator((object)pProxyObj);
-			if ((object)creator != null)
+			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator(pProxyObj);
+			if (creator != null)
 			{
-				pPublicObj = creator.Invoke((object)pProxyObj) as Autodesk.Revit.DB.ParameterValue;
+				pPublicObj = creator.Invoke(pProxyObj) as Autodesk.Revit.DB.ParameterValue;
 			}
 		}
 	}
 
 	internal static void CurveLoopProxy_ConvertProxyToPublic_IfNecessary(Autodesk.Revit.Proxy.DB.CurveLoopProxy pProxyObj, ref Autodesk.Revit.DB.CurveLoop pPublicObj)
 	{
-		if ((object)pProxyObj == null)
+		if (pProxyObj == null)
 		{
 			pPublicObj = null;
 		}
 		else
 		{
-			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator((object)pProxyObj);
-			if ((object)creator != null)
+			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator(pProxyObj);
+			if (creator != null)
 			{
-				pPublicObj = creator.Invoke((object)pProxyObj) as Autodesk.Revit.DB.CurveLoop;
+				pPublicObj = creator.Invoke(pProxyObj) as Autodesk.Revit.DB.CurveLoop;
 			}
 		}
 	}
 
 	internal static void XYZProxy_ConvertProxyToPublic_IfNecessary(Autodesk.Revit.Proxy.DB.XYZProxy pProxyObj, ref Autodesk.Revit.DB.XYZ pPublicObj)
 	{
-		if ((object)pProxyObj == null)
+		if (pProxyObj == null)
 		{
 			pPublicObj = null;
 		}
 		else
 		{
-			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator((object)pProxyObj);
-			if ((object)creator != null)
+			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator(pProxyObj);
+			if (creator != null)
 			{
-				pPublicObj = creator.Invoke((object)pProxyObj) as Autodesk.Revit.DB.XYZ;
+				pPublicObj = creator.Invoke(pProxyObj) as Autodesk.Revit.DB.XYZ;
 			}
 		}
 	}
 
 	internal static void TransformProxy_ConvertProxyToPublic_IfNecessary(Autodesk.Revit.Proxy.DB.TransformProxy pProxyObj, ref Autodesk.Revit.DB.Transform pPublicObj)
 	{
-		if ((object)pProxyObj == null)
+		if (pProxyObj == null)
 		{
 			pPublicObj = null;
 		}
 		else
 		{
-			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator((object)pProxyObj);
-			if ((object)creator != null)
+			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator(pProxyObj);
+			if (creator != null)
 			{
-				pPublicObj = creator.Invoke((object)pProxyObj) as Autodesk.Revit.DB.Transform;
+				pPublicObj = creator.Invoke(pProxyObj) as Autodesk.Revit.DB.Transform;
 			}
 		}
 	}
 
 	internal static void SteelInputMemberInfoProxy_ConvertProxyToPublic_IfNecessary(Autodesk.Revit.Proxy.DB.Steel.SteelInputMemberInfoProxy pProxyObj, ref Autodesk.Revit.DB.Steel.SteelInputMemberInfo pPublicObj)
 	{
-		if ((object)pProxyObj == null)
+		if (pProxyObj == null)
 		{
 			pPublicObj = null;
 		}
 		else
 		{
-			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator((object)pProxyObj);
-			if ((object)creator != null)
+			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator(pProxyObj);
+			if (creator != null)
 			{
-				pPublicObj = creator.Invoke((object)pProxyObj) as Autodesk.Revit.DB.Steel.SteelInputMemberInfo;
+				pPublicObj = creator.Invoke(pProxyObj) as Autodesk.Revit.DB.Steel.SteelInputMemberInfo;
 			}
 		}
 	}
 
 	internal static void ModelessUIManagerProxy_ConvertProxyToPublic_IfNecessary(Autodesk.Revit.Proxy.UI.ModelessUIManagerProxy pProxyObj, ref Autodesk.Revit.UI.ModelessUIManager pPublicObj)
 	{
-		if ((object)pProxyObj == null)
+		if (pProxyObj == null)
 		{
 			pPublicObj = null;
 		}
 		else
 		{
-			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator((object)pProxyObj);
-			if ((object)creator != null)
+			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator(pProxyObj);
+			if (creator != null)
 			{
-				pPublicObj = creator.Invoke((object)pProxyObj) as Autodesk.Revit.UI.ModelessUIManager;
+				pPublicObj = creator.Invoke(pProxyObj) as Autodesk.Revit.UI.ModelessUIManager;
 			}
 		}
 	}
 
 	internal static void StructuralConnectionHandlerProxy_ConvertProxyToPublic_IfNecessary(Autodesk.Revit.Proxy.DB.Structure.StructuralConnectionHandlerProxy pProxyObj, ref Autodesk.Revit.DB.Structure.StructuralConnectionHandler pPublicObj)
 	{
-		if ((object)pProxyObj == null)
+		if (pProxyObj == null)
 		{
 			pPublicObj = null;
 		}
 		else
 		{
-			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator((object)pProxyObj);
-			if ((object)creator != null)
+			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator(pProxyObj);
+			if (creator != null)
 			{
-				pPublicObj = creator.Invoke((object)pProxyObj) as Autodesk.Revit.DB.Structure.StructuralConnectionHandler;
+				pPublicObj = creator.Invoke(pProxyObj) as Autodesk.Revit.DB.Structure.StructuralConnectionHandler;
 			}
 		}
 	}
 
 	internal static void SteelModelInfoProxy_ConvertProxyToPublic_IfNecessary(Autodesk.Revit.Proxy.DB.Steel.SteelModelInfoProxy pProxyObj, ref Autodesk.Revit.DB.Steel.SteelModelInfo pPublicObj)
 	{
-		if ((object)pProxyObj == null)
+		if (pProxyObj == null)
 		{
 			pPublicObj = null;
 		}
 		else
 		{
-			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator((object)pProxyObj);
-			if ((object)creator != null)
+			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator(pProxyObj);
+			if (creator != null)
 			{
-				pPublicObj = creator.Invoke((object)pProxyObj) as Autodesk.Revit.DB.Steel.SteelModelInfo;
+				pPublicObj = creator.Invoke(pProxyObj) as Autodesk.Revit.DB.Steel.SteelModelInfo;
 			}
 		}
 	}
 
 	internal static void SteelModelManagerProxy_ConvertProxyToPublic_IfNecessary(Autodesk.Revit.Proxy.DB.Steel.SteelModelManagerProxy pProxyObj, ref Autodesk.Revit.DB.Steel.SteelModelManager pPublicObj)
 	{
-		if ((object)pProxyObj == null)
+		if (pProxyObj == null)
 		{
 			pPublicObj = null;
 		}
 		else
 		{
-			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator((object)pProxyObj);
-			if ((object)creator != null)
+			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator(pProxyObj);
+			if (creator != null)
 			{
-				pPublicObj = creator.Invoke((object)pProxyObj) as Autodesk.Revit.DB.Steel.SteelModelManager;
+				pPublicObj = creator.Invoke(pProxyObj) as Autodesk.Revit.DB.Steel.SteelModelManager;
 			}
 		}
 	}
 
 	internal static void SteelProxyElementProxy_ConvertProxyToPublic_IfNecessary(Autodesk.Revit.Proxy.DB.Steel.SteelProxyElementProxy pProxyObj, ref Autodesk.Revit.DB.Steel.SteelProxyElement pPublicObj)
 	{
-		if ((object)pProxyObj == null)
+		if (pProxyObj == null)
 		{
 			pPublicObj = null;
 		}
 		else
 		{
-			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator((object)pProxyObj);
-			if ((object)creator != null)
+			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator(pProxyObj);
+			if (creator != null)
 			{
-				pPublicObj = creator.Invoke((object)pProxyObj) as Autodesk.Revit.DB.Steel.SteelProxyElement;
+				pPublicObj = creator.Invoke(pProxyObj) as Autodesk.Revit.DB.Steel.SteelProxyElement;
 			}
 		}
 	}
@@ -1156,10 +1156,10 @@ internal class Module1
 		}
 		else
 		{
-			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator((object)pProxyObj);
-			if ((object)creator != null)
+			PublicAPICreator creator = PublicAPIRuntimeMap.getPublicAPICreator(pProxyObj);
+			if (creator != null)
 			{
-				pPublicObj = creator.Invoke((object)pProxyObj) as Autodesk.Revit.DB.GeometryObject;
+				pPublicObj = creator.Invoke(pProxyObj) as Autodesk.Revit.DB.GeometryObject;
 			}
 		}
 	}

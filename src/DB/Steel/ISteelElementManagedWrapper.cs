@@ -143,9 +143,8 @@ namespace Autodesk.Revit.DB.Steel
       result = m_managedInstance.GetParameterValue(paramId__wrapped);
       Autodesk.Revit.Proxy.DB.ParameterValueProxy result__wrapped;
 
-      // The cast to object forces a reference null check, bypassing any overloaded == operator on
-      // ParameterValue.
-      if ((object)result == null)
+      // A null value is passed on as a null proxy rather than dereferenced.
+      if (result == null)
         result__wrapped = null;
       else
         result__wrapped = result.getProxy();
@@ -181,7 +180,7 @@ namespace Autodesk.Revit.DB.Steel
 
       // A CurveLoop returned as null is passed to the native side as a null proxy; the interface
       // allows null when the method is not implemented or fails.
-      if ((object)result == null)
+      if (result == null)
         result__wrapped = null;
       else
         result__wrapped = result.getProxy();
@@ -198,7 +197,7 @@ namespace Autodesk.Revit.DB.Steel
 
       // The normal is converted only when the add-in set one; otherwise the native side receives
       // null, whatever the returned flag.
-      if ((object)normal__tmp == null)
+      if (normal__tmp == null)
         normal = null;
       else
         normal = normal__tmp.getProxy();
