@@ -9,12 +9,8 @@ namespace Autodesk.Revit.DB.Steel
   /// </summary>
   internal class IFramingProfileServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Steel.IFramingProfileServerBase
   {
-    /// <summary>
-    /// The cast requires the add-in to implement IExternalServer as well; otherwise construction
-    /// throws InvalidCastException.
-    /// </summary>
     internal IFramingProfileServerManagedWrapper( IFramingProfileServer managedInstance )
-      : base( (Autodesk.Revit.DB.ExternalService.IExternalServer)managedInstance )
+      : base( managedInstance )
     {
     }
 

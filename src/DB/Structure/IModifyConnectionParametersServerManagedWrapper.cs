@@ -9,11 +9,8 @@ namespace Autodesk.Revit.DB.Structure
   /// </summary>
   internal class IModifyConnectionParametersServerManagedWrapper : Autodesk.Revit.DB.ExternalService.IExternalServerManagedWrapper, Autodesk.Revit.Proxy.DB.Structure.IModifyConnectionParametersServerBase
   {
-    /// <summary>
-    /// The add-in must also implement IExternalServer, or this cast throws InvalidCastException.
-    /// </summary>
     internal IModifyConnectionParametersServerManagedWrapper( IModifyConnectionParametersServer managedInstance )
-      : base( (Autodesk.Revit.DB.ExternalService.IExternalServer)managedInstance )
+      : base( managedInstance )
     {
     }
 
