@@ -54,7 +54,6 @@ namespace Autodesk.Revit.DB.Steel
       Autodesk.Revit.DB.ElementId id__wrapped = null;
       // The id and transform are wrapped before the call, so the add-in sees only managed types.
       Autodesk.Revit.Proxy.DB.ProxyWrappingMethods.WrapElementIdProxy(id, out id__wrapped);
-      transform__wrapped = null;
       Autodesk.Revit.Proxy.DB.ProxyWrappingMethods.WrapTransformProxy(transform, out transform__wrapped);
       return m_managedInstance.TransformBy(id__wrapped, transform__wrapped);
     }
@@ -80,7 +79,6 @@ namespace Autodesk.Revit.DB.Steel
       // The add-in's list is converted into a GUID list the native side can read; an empty list
       // converts as empty.
       System.Collections.Generic.IList<System.Guid> result__tmp; result__tmp = m_managedInstance.GetModifiers(createdByConn);
-      result = null;
       Autodesk.Revit.Proxy.DB.Internal.ReadListAsGUIDIList(result__tmp, out result);
       return result;
     }
@@ -95,7 +93,6 @@ namespace Autodesk.Revit.DB.Steel
     {
       System.Collections.Generic.IList<System.Guid> result = null;
       System.Collections.Generic.IList<System.Guid> result__tmp; result__tmp = m_managedInstance.GetConnectionInputIds();
-      result = null;
       Autodesk.Revit.Proxy.DB.Internal.ReadListAsGUIDIList(result__tmp, out result);
       return result;
     }
@@ -158,7 +155,6 @@ namespace Autodesk.Revit.DB.Steel
       Autodesk.Revit.DB.ParameterValue value__wrapped = null;
       Autodesk.Revit.DB.ElementId paramId__wrapped = null;
       Autodesk.Revit.Proxy.DB.ProxyWrappingMethods.WrapElementIdProxy(paramId, out paramId__wrapped);
-      value__wrapped = null;
       // Both the parameter id and the value are converted before the add-in sees them.
       Autodesk.Revit.Proxy.DB.ProxyWrappingMethods.WrapParameterValueProxy(value, out value__wrapped);
       return m_managedInstance.SetParameterValue(paramId__wrapped, value__wrapped);
@@ -264,13 +260,7 @@ namespace Autodesk.Revit.DB.Steel
 
     public virtual System.Guid GetConnectionTypeGuid()
     {
-      System.Guid result;
-      // The default value is overwritten at once with the add-in's GUID, which is returned
-      // unchanged.
-      System.Guid result__tmp; result__tmp = default(System.Guid);
-      result = m_managedInstance.GetConnectionTypeGuid();
-      result__tmp = result;
-      return result__tmp;
+      return m_managedInstance.GetConnectionTypeGuid();
     }
 
     public virtual void GetConnectedElements(out System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.Steel.SteelInputMemberInfoProxy> elementIds)

@@ -47,10 +47,7 @@ namespace Autodesk.Revit.DB.Steel
       ISteelElementBase retValueISteelElementBase = null;
       Document docDocument = null;
       doc.m_callGetProxyFromNative(doc, ref docDocument);
-      System.Guid uidSystem_Guid = new System.Guid();
-      uidSystem_Guid = uid;
-      ISteelElement retValue = m_managedInstance.GetObject(docDocument, uidSystem_Guid);
-      retValueISteelElementBase = null;
+      ISteelElement retValue = m_managedInstance.GetObject(docDocument, uid);
       // The wrapper is created through the shared utility, so the result is whatever wrapper that
       // utility builds for the returned element, or null when none is produced.
       ManagedWrapperUtilities.createManagedWrapper(retValue, ref retValueISteelElementBase);
@@ -67,11 +64,9 @@ namespace Autodesk.Revit.DB.Steel
       System.Collections.Generic.IList<System.Guid> arrUidsDeletedSystem_Collections_Generic_IList1 = null;
       Document docDocument = null;
       doc.m_callGetProxyFromNative(doc, ref docDocument);
-      arrUidsDeletedSystem_Collections_Generic_IList1 = null;
-      _api_publictype_tag_ilist arrUidsDeletedSystem_Guidapi_publictype_tag_ilist = null;
       // The tag argument is passed as null; the utility receives only the source and target lists
       // to work from.
-      ManagedWrapperUtilities.createProxyList(arrUidsDeleted, ref arrUidsDeletedSystem_Collections_Generic_IList1, arrUidsDeletedSystem_Guidapi_publictype_tag_ilist);
+      ManagedWrapperUtilities.createProxyList(arrUidsDeleted, ref arrUidsDeletedSystem_Collections_Generic_IList1, null);
       m_managedInstance.ElementsDeleted(docDocument, arrUidsDeletedSystem_Collections_Generic_IList1);
     }
 
@@ -81,30 +76,21 @@ namespace Autodesk.Revit.DB.Steel
     /// </summary>
     public virtual void OnCopyElements(Autodesk.Revit.Proxy.DB.DocumentProxy SourceDoc, System.Collections.Generic.ISet<Autodesk.Revit.Proxy.DB.ElementIdProxy> arrIdsCopied, System.Guid cutId)
     {
-      System.Guid cutIdSystem_Guid = new System.Guid();
       System.Collections.Generic.ISet<ElementId> arrIdsCopiedSystem_Collections_Generic_ISet1 = null;
       Document SourceDocDocument = null;
       SourceDoc.m_callGetProxyFromNative(SourceDoc, ref SourceDocDocument);
-      arrIdsCopiedSystem_Collections_Generic_ISet1 = null;
-      _api_publictype_tag_iset arrIdsCopiedSystem_Collections_ISetapi_publictype_tag_iset = null;
       // Set semantics are kept across the conversion, so duplicate ids do not reach the managed
       // handler as separate entries.
-      ManagedWrapperUtilities.createProxySet(arrIdsCopied, ref arrIdsCopiedSystem_Collections_Generic_ISet1, arrIdsCopiedSystem_Collections_ISetapi_publictype_tag_iset);
-      cutIdSystem_Guid = new System.Guid();
-      // The cut id is forwarded as received; the two earlier empty Guid assignments are always
-      // overwritten.
-      cutIdSystem_Guid = cutId;
-      m_managedInstance.OnCopyElements(SourceDocDocument, arrIdsCopiedSystem_Collections_Generic_ISet1, cutIdSystem_Guid);
+      ManagedWrapperUtilities.createProxySet(arrIdsCopied, ref arrIdsCopiedSystem_Collections_Generic_ISet1, null);
+      // The cut id is forwarded as received.
+      m_managedInstance.OnCopyElements(SourceDocDocument, arrIdsCopiedSystem_Collections_Generic_ISet1, cutId);
     }
 
     public virtual void InitializeTargetDoc(Autodesk.Revit.Proxy.DB.DocumentProxy TargetDoc, System.Guid cutId)
     {
-      System.Guid cutIdSystem_Guid = new System.Guid();
       Document TargetDocDocument = null;
       TargetDoc.m_callGetProxyFromNative(TargetDoc, ref TargetDocDocument);
-      cutIdSystem_Guid = new System.Guid();
-      cutIdSystem_Guid = cutId;
-      m_managedInstance.InitializeTargetDoc(TargetDocDocument, cutIdSystem_Guid);
+      m_managedInstance.InitializeTargetDoc(TargetDocDocument, cutId);
     }
 
     /// <summary>
@@ -113,16 +99,11 @@ namespace Autodesk.Revit.DB.Steel
     /// </summary>
     public virtual void OnPasteElements(Autodesk.Revit.Proxy.DB.DocumentProxy TargetDoc, System.Guid cutId, System.Collections.Generic.IDictionary<Autodesk.Revit.Proxy.DB.ElementIdProxy, Autodesk.Revit.Proxy.DB.ElementIdProxy> idsMap)
     {
-      System.Guid cutIdSystem_Guid = new System.Guid();
       System.Collections.Generic.IDictionary<ElementId, ElementId> idsMapSystem_Collections_Generic_IDictionary1 = null;
       Document TargetDocDocument = null;
       TargetDoc.m_callGetProxyFromNative(TargetDoc, ref TargetDocDocument);
-      cutIdSystem_Guid = new System.Guid();
-      cutIdSystem_Guid = cutId;
-      idsMapSystem_Collections_Generic_IDictionary1 = null;
-      _api_publictype_tag_idictionary idsMapSystem_Collections_IDictionaryapi_publictype_tag_idictionary = null;
-      ManagedWrapperUtilities.createProxyMap(idsMap, ref idsMapSystem_Collections_Generic_IDictionary1, idsMapSystem_Collections_IDictionaryapi_publictype_tag_idictionary);
-      m_managedInstance.OnPasteElements(TargetDocDocument, cutIdSystem_Guid, idsMapSystem_Collections_Generic_IDictionary1);
+      ManagedWrapperUtilities.createProxyMap(idsMap, ref idsMapSystem_Collections_Generic_IDictionary1, null);
+      m_managedInstance.OnPasteElements(TargetDocDocument, cutId, idsMapSystem_Collections_Generic_IDictionary1);
     }
 
     /// <summary>
@@ -133,16 +114,12 @@ namespace Autodesk.Revit.DB.Steel
     {
       System.Collections.Generic.IDictionary<System.Guid, System.Guid> idsMapSystem_Collections_Generic_IDictionary1 = null;
       ElementId elemIdElementId = null;
-      idsMapSystem_Collections_Generic_IDictionary1 = null;
       Document TargetDocDocument = null;
       TargetDoc.m_callGetProxyFromNative(TargetDoc, ref TargetDocDocument);
-      elemIdElementId = null;
       elemId.m_callGetProxyFromManaged(elemId, ref elemIdElementId);
-      idsMapSystem_Collections_Generic_IDictionary1 = null;
-      _api_publictype_tag_idictionary idsMapSystem_Collections_IDictionaryapi_publictype_tag_idictionary = null;
       // The Guid-to-Guid map is converted through the same map utility even though no id
       // conversion is involved.
-      ManagedWrapperUtilities.createProxyMap(idsMap, ref idsMapSystem_Collections_Generic_IDictionary1, idsMapSystem_Collections_IDictionaryapi_publictype_tag_idictionary);
+      ManagedWrapperUtilities.createProxyMap(idsMap, ref idsMapSystem_Collections_Generic_IDictionary1, null);
       m_managedInstance.OnReplaceDummyParents(TargetDocDocument, elemIdElementId, bAccepted, idsMapSystem_Collections_Generic_IDictionary1);
     }
 
@@ -158,10 +135,7 @@ namespace Autodesk.Revit.DB.Steel
     /// </summary>
     public virtual void OnCutWillBeDestroyed(System.Guid cutd)
     {
-      System.Guid cutdSystem_Guid = new System.Guid();
-      cutdSystem_Guid = new System.Guid();
-      cutdSystem_Guid = cutd;
-      m_managedInstance.OnCutWillBeDestroyed(cutdSystem_Guid);
+      m_managedInstance.OnCutWillBeDestroyed(cutd);
     }
 
     /// <summary>
@@ -218,18 +192,12 @@ namespace Autodesk.Revit.DB.Steel
       XYZ pickPointXYZ = null;
       System.Collections.Generic.IList<SteelInputMemberInfo> parentsSystem_Collections_Generic_IList1 = null;
       ElementId idElementId = null;
-      parentsSystem_Collections_Generic_IList1 = null;
-      pickPointXYZ = null;
       bool retValue;
       int subelementIdint;
       Document docDocument = null;
       doc.m_callGetProxyFromNative(doc, ref docDocument);
-      idElementId = null;
       id.m_callGetProxyFromManaged(id, ref idElementId);
-      parentsSystem_Collections_Generic_IList1 = null;
-      _api_publictype_tag_ilist parentsSystem_Collections_IListapi_publictype_tag_ilist = null;
-      ManagedWrapperUtilities.createProxyList(parents, ref parentsSystem_Collections_Generic_IList1, parentsSystem_Collections_IListapi_publictype_tag_ilist);
-      pickPointXYZ = null;
+      ManagedWrapperUtilities.createProxyList(parents, ref parentsSystem_Collections_Generic_IList1, null);
       // The pick point is resolved the same way as the element id, through its proxy's managed
       // lookup.
       pickPoint.m_callGetProxyFromManaged(pickPoint, ref pickPointXYZ);
@@ -250,22 +218,13 @@ namespace Autodesk.Revit.DB.Steel
       System.Collections.Generic.IList<SteelInputMemberInfo> parentsSystem_Collections_Generic_IList1 = null;
       System.Collections.Generic.IList<CurveLoop> crvLoopSystem_Collections_Generic_IList1 = null;
       ElementId idElementId = null;
-      crvLoopSystem_Collections_Generic_IList1 = null;
-      parentsSystem_Collections_Generic_IList1 = null;
-      normalXYZ = null;
       bool retValue;
       int subelementIdint;
       Document docDocument = null;
       doc.m_callGetProxyFromNative(doc, ref docDocument);
-      idElementId = null;
       id.m_callGetProxyFromManaged(id, ref idElementId);
-      crvLoopSystem_Collections_Generic_IList1 = null;
-      _api_publictype_tag_ilist crvLoopSystem_Collections_IListapi_publictype_tag_ilist = null;
-      ManagedWrapperUtilities.createProxyList(crvLoop, ref crvLoopSystem_Collections_Generic_IList1, crvLoopSystem_Collections_IListapi_publictype_tag_ilist);
-      parentsSystem_Collections_Generic_IList1 = null;
-      _api_publictype_tag_ilist parentsSystem_Collections_IListapi_publictype_tag_ilist = null;
-      ManagedWrapperUtilities.createProxyList(parents, ref parentsSystem_Collections_Generic_IList1, parentsSystem_Collections_IListapi_publictype_tag_ilist);
-      normalXYZ = null;
+      ManagedWrapperUtilities.createProxyList(crvLoop, ref crvLoopSystem_Collections_Generic_IList1, null);
+      ManagedWrapperUtilities.createProxyList(parents, ref parentsSystem_Collections_Generic_IList1, null);
       normal.m_callGetProxyFromManaged(normal, ref normalXYZ);
       retValue = m_managedInstance.CreateExternalElement(docDocument, idElementId, type, crvLoopSystem_Collections_Generic_IList1, parentsSystem_Collections_Generic_IList1, normalXYZ, out subelementIdint);
       subelementId = subelementIdint;
@@ -280,7 +239,6 @@ namespace Autodesk.Revit.DB.Steel
       ElementId idElementId = null;
       Document docDocument = null;
       doc.m_callGetProxyFromNative(doc, ref docDocument);
-      idElementId = null;
       id.m_callGetProxyFromManaged(id, ref idElementId);
       return m_managedInstance.CreateExternalElement(docDocument, idElementId, type);
     }
@@ -295,9 +253,6 @@ namespace Autodesk.Revit.DB.Steel
       System.Collections.Generic.IList<SteelInputMemberInfo> removedDrivenMembersSystem_Collections_Generic_IList1 = null;
       System.Collections.Generic.IList<SteelInputMemberInfo> rejectedComponentsSystem_Collections_Generic_IList1 = null;
       ElementId connectionIdElementId = null;
-      drivenMembersSystem_Collections_Generic_IList1 = null;
-      removedDrivenMembersSystem_Collections_Generic_IList1 = null;
-      rejectedComponentsSystem_Collections_Generic_IList1 = null;
       bool retValue;
       int nTemplateDataSizeint;
       System.Guid templateHashSystem_Guid;
@@ -305,20 +260,9 @@ namespace Autodesk.Revit.DB.Steel
       System.IntPtr templateDataSystem_IntPtr;
       Document ADocDocument = null;
       ADoc.m_callGetProxyFromNative(ADoc, ref ADocDocument);
-      connectionIdElementId = null;
       connectionId.m_callGetProxyFromManaged(connectionId, ref connectionIdElementId);
-      drivenMembersSystem_Collections_Generic_IList1 = null;
-      _api_publictype_tag_ilist drivenMembersSystem_Collections_IListapi_publictype_tag_ilist = null;
-      ManagedWrapperUtilities.createProxyList(drivenMembers, ref drivenMembersSystem_Collections_Generic_IList1, drivenMembersSystem_Collections_IListapi_publictype_tag_ilist);
-      removedDrivenMembersSystem_Collections_Generic_IList1 = null;
-      _api_publictype_tag_ilist removedDrivenMembersSystem_Collections_IListapi_publictype_tag_ilist = null;
-      ManagedWrapperUtilities.createProxyList(removedDrivenMembers, ref removedDrivenMembersSystem_Collections_Generic_IList1, removedDrivenMembersSystem_Collections_IListapi_publictype_tag_ilist);
-      // The out locals are given default values before the call; the managed implementation must
-      // still assign each one.
-      templateDataSystem_IntPtr = new System.IntPtr();
-      templateHashSystem_Guid = new System.Guid();
-      templateUniqueIdSystem_Guid = new System.Guid();
-      rejectedComponentsSystem_Collections_Generic_IList1 = null;
+      ManagedWrapperUtilities.createProxyList(drivenMembers, ref drivenMembersSystem_Collections_Generic_IList1, null);
+      ManagedWrapperUtilities.createProxyList(removedDrivenMembers, ref removedDrivenMembersSystem_Collections_Generic_IList1, null);
       retValue = m_managedInstance.CreateUserConnectionTemplate(ADocDocument, connectionIdElementId, drivenMembersSystem_Collections_Generic_IList1, removedDrivenMembersSystem_Collections_Generic_IList1, creationMode, out templateDataSystem_IntPtr, out nTemplateDataSizeint, out templateHashSystem_Guid, out templateUniqueIdSystem_Guid, out rejectedComponentsSystem_Collections_Generic_IList1);
       // The template data pointer is handed to native code as is; the buffer is expected to be
       // released through FreeBuffer.
@@ -327,10 +271,9 @@ namespace Autodesk.Revit.DB.Steel
       templateHash = templateHashSystem_Guid;
       templateUniqueId = templateUniqueIdSystem_Guid;
       rejectedComponents = null;
-      _api_publictype_tag_ilist rejectedComponentsSystem_Collections_IListapi_publictype_tag_ilist = null;
       // The rejected members are converted in the opposite direction from the inputs: managed list
       // to proxy list.
-      ManagedWrapperUtilities.createProxyList(rejectedComponentsSystem_Collections_Generic_IList1, ref rejectedComponents, rejectedComponentsSystem_Collections_IListapi_publictype_tag_ilist);
+      ManagedWrapperUtilities.createProxyList(rejectedComponentsSystem_Collections_Generic_IList1, ref rejectedComponents, null);
       return retValue;
     }
 
@@ -364,9 +307,7 @@ namespace Autodesk.Revit.DB.Steel
       System.Collections.Generic.ISet<ElementId> idsSystem_Collections_Generic_ISet1 = null;
       Document docDocument = null;
       doc.m_callGetProxyFromNative(doc, ref docDocument);
-      idsSystem_Collections_Generic_ISet1 = null;
-      _api_publictype_tag_iset idsSystem_Collections_ISetapi_publictype_tag_iset = null;
-      ManagedWrapperUtilities.createProxySet(ids, ref idsSystem_Collections_Generic_ISet1, idsSystem_Collections_ISetapi_publictype_tag_iset);
+      ManagedWrapperUtilities.createProxySet(ids, ref idsSystem_Collections_Generic_ISet1, null);
       return m_managedInstance.AddFabricationDataFromUpgrader(docDocument, idsSystem_Collections_Generic_ISet1);
     }
 
@@ -380,13 +321,9 @@ namespace Autodesk.Revit.DB.Steel
       System.Collections.Generic.IList<ElementId> idsSystem_Collections_Generic_IList1 = null;
       Document docDocument = null;
       doc.m_callGetProxyFromNative(doc, ref docDocument);
-      idsSystem_Collections_Generic_IList1 = null;
-      _api_publictype_tag_ilist idsSystem_Collections_IListapi_publictype_tag_ilist = null;
-      ManagedWrapperUtilities.createProxyList(ids, ref idsSystem_Collections_Generic_IList1, idsSystem_Collections_IListapi_publictype_tag_ilist);
+      ManagedWrapperUtilities.createProxyList(ids, ref idsSystem_Collections_Generic_IList1, null);
       System.Collections.Generic.IList<ElementId> retVal = m_managedInstance.AddFabricationData(docDocument, idsSystem_Collections_Generic_IList1);
-      retValueIList = null;
-      _api_publictype_tag_ilist retValueIListapi_publictype_tag_ilist = null;
-      ManagedWrapperUtilities.createProxyList(retVal, ref retValueIList, retValueIListapi_publictype_tag_ilist);
+      ManagedWrapperUtilities.createProxyList(retVal, ref retValueIList, null);
       return retValueIList;
     }
 
@@ -395,7 +332,6 @@ namespace Autodesk.Revit.DB.Steel
       ElementId inputElementIdElementId = null;
       Document docDocument = null;
       doc.m_callGetProxyFromNative(doc, ref docDocument);
-      inputElementIdElementId = null;
       inputElementId.m_callGetProxyFromManaged(inputElementId, ref inputElementIdElementId);
       return m_managedInstance.IsInputElementForADetailedConnection(docDocument, inputElementIdElementId);
     }
@@ -405,7 +341,6 @@ namespace Autodesk.Revit.DB.Steel
       ElementId idElementId = null;
       Document docDocument = null;
       doc.m_callGetProxyFromNative(doc, ref docDocument);
-      idElementId = null;
       id.m_callGetProxyFromManaged(id, ref idElementId);
       return m_managedInstance.BreakConnection(docDocument, idElementId);
     }
@@ -415,7 +350,6 @@ namespace Autodesk.Revit.DB.Steel
       ElementId idElementId = null;
       Document docDocument = null;
       doc.m_callGetProxyFromNative(doc, ref docDocument);
-      idElementId = null;
       id.m_callGetProxyFromManaged(id, ref idElementId);
       return m_managedInstance.ConnectionTypeOrInputChanged(docDocument, idElementId);
     }
@@ -443,12 +377,9 @@ namespace Autodesk.Revit.DB.Steel
 
     public virtual bool IsAnyTaskInProgressForElement(Autodesk.Revit.Proxy.DB.DocumentProxy document, System.Guid elemUId)
     {
-      System.Guid elemUIdSystem_Guid = new System.Guid();
       Document documentDocument = null;
       document.m_callGetProxyFromNative(document, ref documentDocument);
-      elemUIdSystem_Guid = new System.Guid();
-      elemUIdSystem_Guid = elemUId;
-      return m_managedInstance.IsAnyTaskInProgressForElement(documentDocument, elemUIdSystem_Guid);
+      return m_managedInstance.IsAnyTaskInProgressForElement(documentDocument, elemUId);
     }
 
     /// <summary>
@@ -461,7 +392,6 @@ namespace Autodesk.Revit.DB.Steel
       Document documentDocument = null;
       document.m_callGetProxyFromNative(document, ref documentDocument);
       retValue = m_managedInstance.GetDefaultMaterialId(documentDocument, type);
-      retValueEId = null;
       if (retValue != null)
       {
         // The proxy is taken only for a non-null id, so native code must handle a null return.
@@ -480,11 +410,9 @@ namespace Autodesk.Revit.DB.Steel
       System.Collections.Generic.ISet<ElementId> idsSystem_Collections_Generic_ISet1 = null;
       Document documentDocument = null;
       document.m_callGetProxyFromNative(document, ref documentDocument);
-      idsSystem_Collections_Generic_ISet1 = null;
       m_managedInstance.GetElementsToCheckout(documentDocument, out idsSystem_Collections_Generic_ISet1);
       ids = null;
-      _api_publictype_tag_iset idsSystem_Collections_ISetapi_publictype_tag_iset = null;
-      ManagedWrapperUtilities.createProxySet(idsSystem_Collections_Generic_ISet1, ref ids, idsSystem_Collections_ISetapi_publictype_tag_iset);
+      ManagedWrapperUtilities.createProxySet(idsSystem_Collections_Generic_ISet1, ref ids, null);
     }
 
     public virtual int GetCodeCheckStatus(Autodesk.Revit.Proxy.DB.DocumentProxy document, Autodesk.Revit.Proxy.DB.ElementIdProxy connectionId)
@@ -492,7 +420,6 @@ namespace Autodesk.Revit.DB.Steel
       ElementId connectionIdElementId = null;
       Document documentDocument = null;
       document.m_callGetProxyFromNative(document, ref documentDocument);
-      connectionIdElementId = null;
       connectionId.m_callGetProxyFromManaged(connectionId, ref connectionIdElementId);
       return m_managedInstance.GetCodeCheckStatus(documentDocument, connectionIdElementId);
     }
@@ -506,22 +433,16 @@ namespace Autodesk.Revit.DB.Steel
 
     public virtual void OnUndo(Autodesk.Revit.Proxy.DB.DocumentProxy document, System.Guid uid)
     {
-      System.Guid uidSystem_Guid = new System.Guid();
       Document documentDocument = null;
       document.m_callGetProxyFromNative(document, ref documentDocument);
-      uidSystem_Guid = new System.Guid();
-      uidSystem_Guid = uid;
-      m_managedInstance.OnUndo(documentDocument, uidSystem_Guid);
+      m_managedInstance.OnUndo(documentDocument, uid);
     }
 
     public virtual void OnRedo(Autodesk.Revit.Proxy.DB.DocumentProxy document, System.Guid uid)
     {
-      System.Guid uidSystem_Guid = new System.Guid();
       Document documentDocument = null;
       document.m_callGetProxyFromNative(document, ref documentDocument);
-      uidSystem_Guid = new System.Guid();
-      uidSystem_Guid = uid;
-      m_managedInstance.OnRedo(documentDocument, uidSystem_Guid);
+      m_managedInstance.OnRedo(documentDocument, uid);
     }
 
     public virtual bool AreChangesRegistered(Autodesk.Revit.Proxy.DB.DocumentProxy document)
@@ -538,21 +459,15 @@ namespace Autodesk.Revit.DB.Steel
     public virtual void GetSubelementInfo(Autodesk.Revit.Proxy.DB.DocumentProxy document, System.Guid uid, out Autodesk.Revit.Proxy.DB.ElementIdProxy parendId, out int subelementKey)
     {
       ElementId parendIdElementId = null;
-      System.Guid uidSystem_Guid = new System.Guid();
-      ElementId parendIdE;
       int subelementKeyint;
       Document documentDocument = null;
       document.m_callGetProxyFromNative(document, ref documentDocument);
-      uidSystem_Guid = new System.Guid();
-      uidSystem_Guid = uid;
-      parendIdElementId = null;
-      m_managedInstance.GetSubelementInfo(documentDocument, uidSystem_Guid, out parendIdElementId, out subelementKeyint);
-      parendIdE = parendIdElementId;
+      m_managedInstance.GetSubelementInfo(documentDocument, uid, out parendIdElementId, out subelementKeyint);
       parendId = null;
       // The null check is needed because getProxy is called on the returned ElementId.
       if (parendIdElementId != null)
       {
-        parendId = parendIdE.getProxy();
+        parendId = parendIdElementId.getProxy();
       }
 
       subelementKey = subelementKeyint;
@@ -560,12 +475,9 @@ namespace Autodesk.Revit.DB.Steel
 
     public virtual void ClearUndoItemInfo(Autodesk.Revit.Proxy.DB.DocumentProxy document, System.Guid uid)
     {
-      System.Guid uidSystem_Guid = new System.Guid();
       Document documentDocument = null;
       document.m_callGetProxyFromNative(document, ref documentDocument);
-      uidSystem_Guid = new System.Guid();
-      uidSystem_Guid = uid;
-      m_managedInstance.ClearUndoItemInfo(documentDocument, uidSystem_Guid);
+      m_managedInstance.ClearUndoItemInfo(documentDocument, uid);
     }
 
     #endregion

@@ -44,16 +44,11 @@ namespace Autodesk.Revit.DB.Steel
     {
       System.Collections.Generic.IList<string> retValueIList = null;
       System.Collections.Generic.IList<System.Guid> arrSystem_Collections_Generic_IList1 = null;
-      retValueIList = null;
       Document docDocument = null;
       doc.m_callGetProxyFromNative(doc, ref docDocument);
-      arrSystem_Collections_Generic_IList1 = null;
-      _api_publictype_tag_ilist arrSystem_Guidapi_publictype_tag_ilist = null;
-      ManagedWrapperUtilities.createProxyList(arr, ref arrSystem_Collections_Generic_IList1, arrSystem_Guidapi_publictype_tag_ilist);
+      ManagedWrapperUtilities.createProxyList(arr, ref arrSystem_Collections_Generic_IList1, null);
       System.Collections.Generic.IList<string> retValue = m_managedInstance.GetKeys(paramType, docDocument, arrSystem_Collections_Generic_IList1);
-      retValueIList = null;
-      _api_publictype_tag_ilist retValueIListapi_publictype_tag_ilist = null;
-      ManagedWrapperUtilities.createProxyList(retValue, ref retValueIList, retValueIListapi_publictype_tag_ilist);
+      ManagedWrapperUtilities.createProxyList(retValue, ref retValueIList, null);
       return retValueIList;
     }
 
@@ -64,16 +59,11 @@ namespace Autodesk.Revit.DB.Steel
     {
       System.Collections.Generic.IList<int> retValueIList = null;
       System.Collections.Generic.IList<System.Guid> arrSystem_Collections_Generic_IList1 = null;
-      retValueIList = null;
       Document docDocument = null;
       doc.m_callGetProxyFromNative(doc, ref docDocument);
-      arrSystem_Collections_Generic_IList1 = null;
-      _api_publictype_tag_ilist arrSystem_Guidapi_publictype_tag_ilist = null;
-      ManagedWrapperUtilities.createProxyList(arr, ref arrSystem_Collections_Generic_IList1, arrSystem_Guidapi_publictype_tag_ilist);
+      ManagedWrapperUtilities.createProxyList(arr, ref arrSystem_Collections_Generic_IList1, null);
       System.Collections.Generic.IList<int> retValue = m_managedInstance.GetIntKeys(paramType, docDocument, arrSystem_Collections_Generic_IList1);
-      retValueIList = null;
-      _api_publictype_tag_ilist retValueIListapi_publictype_tag_ilist = null;
-      ManagedWrapperUtilities.createProxyList(retValue, ref retValueIList, retValueIListapi_publictype_tag_ilist);
+      ManagedWrapperUtilities.createProxyList(retValue, ref retValueIList, null);
       return retValueIList;
     }
 
