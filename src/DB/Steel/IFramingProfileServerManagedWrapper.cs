@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB.Steel
     [return: MarshalAs( UnmanagedType.U1 )]
     public virtual bool FramingProfileUpdate(Autodesk.Revit.Proxy.DB.Steel.FramingProfileServiceDataProxy data)
     {
-      Autodesk.Revit.DB.Steel.FramingProfileServiceData data__wrapped; data__wrapped = null;
+      Autodesk.Revit.DB.Steel.FramingProfileServiceData data__wrapped;
       // The native data is wrapped first, so the add-in receives the managed
       // FramingProfileServiceData.
       Autodesk.Revit.Proxy.DB.Steel.ProxyWrappingMethods.WrapFramingProfileServiceDataProxy(data, out data__wrapped);

@@ -32,11 +32,9 @@ namespace Autodesk.Revit.DB.Steel
     {
       bool result;
 
-      // Each out list is set to null first, so the conversion helpers still receive a defined
-      // value if the add-in leaves one unchanged.
-      System.Collections.Generic.IList<GeometryObject> fineGrep__tmp; fineGrep__tmp = null;
-      System.Collections.Generic.IList<GeometryObject> mediumGrep__tmp; mediumGrep__tmp = null;
-      System.Collections.Generic.IList<GeometryObject> coarseGrep__tmp; coarseGrep__tmp = null;
+      System.Collections.Generic.IList<GeometryObject> fineGrep__tmp;
+      System.Collections.Generic.IList<GeometryObject> mediumGrep__tmp;
+      System.Collections.Generic.IList<GeometryObject> coarseGrep__tmp;
       // The add-in is called before any conversion, so its success flag is returned even when its
       // lists are empty or null.
       result = m_managedInstance.GetGraphics(out fineGrep__tmp, out mediumGrep__tmp, out coarseGrep__tmp);
@@ -105,9 +103,9 @@ namespace Autodesk.Revit.DB.Steel
 
     public virtual void GetSubelementsIds(out System.Collections.Generic.IList<System.Guid> subelementsIds, out System.Collections.Generic.IList<int> subelementsKeys, out System.Collections.Generic.IList<System.Guid> directParentIds)
     {
-      System.Collections.Generic.IList<System.Guid> subelementsIds__tmp; subelementsIds__tmp = null;
-      System.Collections.Generic.IList<System.Guid> directParentIds__tmp; directParentIds__tmp = null;
-      System.Collections.Generic.IList<int> subelementsKeys__tmp; subelementsKeys__tmp = null;
+      System.Collections.Generic.IList<System.Guid> subelementsIds__tmp;
+      System.Collections.Generic.IList<System.Guid> directParentIds__tmp;
+      System.Collections.Generic.IList<int> subelementsKeys__tmp;
       // The add-in fills three parallel lists, one entry per subelement.
       m_managedInstance.GetSubelementsIds(out subelementsIds__tmp, out subelementsKeys__tmp, out directParentIds__tmp);
       // Ids, parent ids and keys are converted independently, so their positions must match in the
@@ -209,7 +207,7 @@ namespace Autodesk.Revit.DB.Steel
 
     public virtual void ListParams(out System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ElementIdProxy> paramIds)
     {
-      System.Collections.Generic.IList<Autodesk.Revit.DB.ElementId> paramIds__tmp; paramIds__tmp = null;
+      System.Collections.Generic.IList<Autodesk.Revit.DB.ElementId> paramIds__tmp;
       m_managedInstance.ListParams(out paramIds__tmp);
       // Parameter ids are converted into element-id proxies for the native side.
       Autodesk.Revit.Proxy.DB.Internal.ReadListAsEIdPrxIList(paramIds__tmp, out paramIds);
@@ -217,7 +215,7 @@ namespace Autodesk.Revit.DB.Steel
 
     public virtual void ListAllParams(out System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ElementIdProxy> paramIds)
     {
-      System.Collections.Generic.IList<Autodesk.Revit.DB.ElementId> paramIds__tmp; paramIds__tmp = null;
+      System.Collections.Generic.IList<Autodesk.Revit.DB.ElementId> paramIds__tmp;
       m_managedInstance.ListAllParams(out paramIds__tmp);
       Autodesk.Revit.Proxy.DB.Internal.ReadListAsEIdPrxIList(paramIds__tmp, out paramIds);
     }
@@ -243,7 +241,7 @@ namespace Autodesk.Revit.DB.Steel
 
     public virtual void GetDeletionChildrenIds(out System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.ElementIdProxy> idsToDelete)
     {
-      System.Collections.Generic.IList<Autodesk.Revit.DB.ElementId> idsToDelete__tmp; idsToDelete__tmp = null;
+      System.Collections.Generic.IList<Autodesk.Revit.DB.ElementId> idsToDelete__tmp;
       m_managedInstance.GetDeletionChildrenIds(out idsToDelete__tmp);
       Autodesk.Revit.Proxy.DB.Internal.ReadListAsEIdPrxIList(idsToDelete__tmp, out idsToDelete);
     }
@@ -252,7 +250,7 @@ namespace Autodesk.Revit.DB.Steel
     public virtual bool GetGraphicsForBoundingBox(out System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.GeometryObjectProxy> fineGrep)
     {
       bool result;
-      System.Collections.Generic.IList<Autodesk.Revit.DB.GeometryObject> fineGrep__tmp; fineGrep__tmp = null;
+      System.Collections.Generic.IList<Autodesk.Revit.DB.GeometryObject> fineGrep__tmp;
       result = m_managedInstance.GetGraphicsForBoundingBox(out fineGrep__tmp);
       Autodesk.Revit.Proxy.DB.Internal.ReadListAsIPrxGeomObjSOType(fineGrep__tmp, out fineGrep);
       return result;
@@ -265,7 +263,7 @@ namespace Autodesk.Revit.DB.Steel
 
     public virtual void GetConnectedElements(out System.Collections.Generic.IList<Autodesk.Revit.Proxy.DB.Steel.SteelInputMemberInfoProxy> elementIds)
     {
-      System.Collections.Generic.IList<Autodesk.Revit.DB.Steel.SteelInputMemberInfo> elementIds__tmp; elementIds__tmp = null;
+      System.Collections.Generic.IList<Autodesk.Revit.DB.Steel.SteelInputMemberInfo> elementIds__tmp;
       m_managedInstance.GetConnectedElements(out elementIds__tmp);
       // Connected-member records are converted into their proxy form, one for one.
       Autodesk.Revit.Proxy.DB.Internal.ReadListAsSteelInputMIIList(elementIds__tmp, out elementIds);

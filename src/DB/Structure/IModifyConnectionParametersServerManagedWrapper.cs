@@ -17,7 +17,7 @@ namespace Autodesk.Revit.DB.Structure
     [return: MarshalAs( UnmanagedType.U1 )]
     public virtual bool ModifyConnectionParameters(Autodesk.Revit.Proxy.DB.Structure.ModifyConnectionParametersServiceDataProxy data)
     {
-      Autodesk.Revit.DB.Structure.ModifyConnectionParametersServiceData data__wrapped; data__wrapped = null;
+      Autodesk.Revit.DB.Structure.ModifyConnectionParametersServiceData data__wrapped;
       // The native data is wrapped first, so the add-in receives
       // ModifyConnectionParametersServiceData.
       Autodesk.Revit.Proxy.DB.Structure.ProxyWrappingMethods.WrapModifyConnectionParametersServiceDataProxy(data, out data__wrapped);
